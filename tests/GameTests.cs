@@ -1,4 +1,4 @@
-// The game's jobs, played through the host.
+// The game's rules, played through the host.
 using UnityEngine;
 using Xunit;
 
