@@ -16,8 +16,8 @@ public static class Host
 
     public static void Frame(gameScript game, string line)
     {
-        string[] t = line.Split(' ');
-        Input.touches = line == "" ? new Touch[0] : new[] { new Touch { phase = Enum.Parse<TouchPhase>(t[0]), position = new Vector3(float.Parse(t[1]), float.Parse(t[2]), 0) } };
+        string[] words = line.Split(' ');
+        Input.touches = line == "" ? new Touch[0] : new[] { new Touch { phase = Enum.Parse<TouchPhase>(words[0]), position = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0) } };
         game.SendMessage("Update");
         Rigidbody rb = game.ball.GetComponent<Rigidbody>();
         Vector3 p = rb.transform.position, v = rb.velocity;
